@@ -1,0 +1,131 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace DotNetWrapper
+{
+    public partial class DNWIPConfiguration : IDisposable
+    {
+        /// <summary>
+        /// Raw pointer to the native configuration; every getter and setter below dereferences it,
+        /// so it must be set before any member is called.
+        /// </summary>
+        unsafe LanDeviceInterop.IPConfiguration* pIPConfiguration;
+        public unsafe string getIPAddress()
+        {
+            // The native call returns a byte pointer; NativeHelpers converts it to a char array,
+            // and a new managed string is built from that array.
+            string s = new string(NativeHelpers.FromBytePtr(pIPConfiguration->getIPAddress()));
+            return s;
+        }
+
+        public unsafe string getNetmask()
+        {
+            string s = new string(NativeHelpers.FromBytePtr(pIPConfiguration->getNetmask()));
+            return s;
+        }
+
+        public unsafe string getDefaultGateway()
+        {
+            string s = new string(NativeHelpers.FromBytePtr(pIPConfiguration->getDefaultGateway()));
+            return s;
+        }
+
+        public unsafe string getPrimaryDNS()
+        {
+            string s = new string(NativeHelpers.FromBytePtr(pIPConfiguration->getPrimaryDNS()));
+            return s;
+        }
+
+        public unsafe string getSecondaryDNS()
+        {
+            string s = new string(NativeHelpers.FromBytePtr(pIPConfiguration->getSecondaryDNS()));
+            return s;
+        }
+
+        /// <summary>
+        /// U1 marshals the bool as a single byte to match the native one-byte bool.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        public unsafe bool isDHCPEnabled()
+        {
+            return pIPConfiguration->isDHCPEnabled();
+        }
+
+        public unsafe void setDHCPEnabled([MarshalAs(UnmanagedType.U1)] bool enabled)
+        {
+            pIPConfiguration->setDHCPEnabled(enabled);
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public unsafe bool isAutoIPEnabled()
+        {
+            return pIPConfiguration->isAutoIPEnabled();
+        }
+
+        public unsafe void setAutoIPEnabled([MarshalAs(UnmanagedType.U1)] bool enabled)
+        {
+            pIPConfiguration->setAutoIPEnabled(enabled);
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public unsafe bool isCryptEnabled()
+        {
+            return pIPConfiguration->isCryptEnabled();
+        }
+
+        public unsafe void setCryptEnabled([MarshalAs(UnmanagedType.U1)] bool enabled)
+        {
+            pIPConfiguration->setCryptEnabled(enabled);
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public unsafe bool isDefaultCrypt()
+        {
+            return pIPConfiguration->isDefaultCrypt();
+        }
+
+        /// <summary>
+        /// Getter and setter pass the limit straight through to the native object, with no check on
+        /// the range.
+        /// </summary>
+        public unsafe uint getMaxAllowedDNSNameLength()
+        {
+            return pIPConfiguration->getMaxAllowedDNSNameLength();
+        }
+
+        public unsafe void setMaxAllowedDNSNameLength(uint length)
+        {
+            pIPConfiguration->setMaxAllowedDNSNameLength(length);
+        }
+
+        /// <summary>
+        /// Lets DNWLanDeviceUtils hand the native object to writeNetworkConfiguration without
+        /// exposing it publicly.
+        /// </summary>
+        internal unsafe LanDeviceInterop.IPConfiguration* getIPConfigurationPointer()
+        {
+            return pIPConfiguration;
+        }
+
+        /// <summary>
+        /// Only the managed path does any work; the native configuration pointer is not released
+        /// here.
+        /// </summary>
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+
+            if (disposing)
+            {
+                dummyToTriggerCompilationEngine();
+            }
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            // Suppressing finalization relies on Dispose(true) having done all the cleanup this
+            // class performs.
+            GC.SuppressFinalize(this);
+        }
+    }
+}

@@ -1,0 +1,62 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace DotNetWrapper
+{
+    public partial class DNWRuntimeIPConfiguration : IDisposable
+    {
+        /// <summary>
+        /// Points to the device's runtime addresses, which have getters only; nothing here changes
+        /// them.
+        /// </summary>
+        unsafe LanDeviceInterop.RuntimeIPConfiguration* pIPConfiguration;
+        public unsafe string getIPAddress()
+        {
+            // Each call builds a fresh string from the native buffer.
+            string s = new string(NativeHelpers.FromBytePtr(pIPConfiguration->getIPAddress()));
+            return s;
+        }
+
+        public unsafe string getNetmask()
+        {
+            string s = new string(NativeHelpers.FromBytePtr(pIPConfiguration->getNetmask()));
+            return s;
+        }
+
+        public unsafe string getDefaultGateway()
+        {
+            string s = new string(NativeHelpers.FromBytePtr(pIPConfiguration->getDefaultGateway()));
+            return s;
+        }
+
+        public unsafe string getPrimaryDNS()
+        {
+            string s = new string(NativeHelpers.FromBytePtr(pIPConfiguration->getPrimaryDNS()));
+            return s;
+        }
+
+        public unsafe string getSecondaryDNS()
+        {
+            string s = new string(NativeHelpers.FromBytePtr(pIPConfiguration->getSecondaryDNS()));
+            return s;
+        }
+
+        /// <summary>
+        /// Same pattern as the stored configuration; the native pointer is not freed here.
+        /// </summary>
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+
+            if (disposing)
+            {
+                dummyToTriggerCompilationEngine();
+            }
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+    }
+}

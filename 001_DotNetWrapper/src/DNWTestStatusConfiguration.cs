@@ -1,0 +1,52 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace DotNetWrapper
+{
+    /// <summary>
+    /// Wraps a native test-status object; setTestStatus is used by DNWLanDeviceUtils.setTestStatus.
+    /// </summary>
+    public class DNWTestStatusConfiguration : IDisposable
+    {
+        unsafe LanDeviceInterop.TestStatusConfiguration* testStatusConfiguration;
+        public DNWTestStatusConfiguration() { }
+
+        /// <summary>
+        /// Empty hook that Dispose calls; nothing is released.
+        /// </summary>
+        unsafe void dummyToTriggerCompilationEngine()
+        {
+        }
+        /// <summary>
+        /// Dereferences the native pointer, so it is only valid once that pointer has been
+        /// assigned.
+        /// </summary>
+        public unsafe byte getTestStatus()
+        {
+            return testStatusConfiguration->getTestStatus();
+        }
+
+        /// <summary>
+        /// Internal accessor used to pass the native object to LanDeviceUtils.
+        /// </summary>
+        internal unsafe LanDeviceInterop.TestStatusConfiguration* getTestStatusConfigurationPointer()
+        {
+            return testStatusConfiguration;
+        }
+
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+
+            if (disposing)
+            {
+                dummyToTriggerCompilationEngine();
+            }
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+    }
+}
