@@ -10,6 +10,24 @@ namespace DotNetWrapper
         /// so it must be set before any member is called.
         /// </summary>
         unsafe LanDeviceInterop.IPConfiguration* pIPConfiguration;
+
+        /// <summary>
+        /// Creates a blank native configuration, to be filled by the setters.
+        /// </summary>
+        public unsafe DNWIPConfiguration()
+        {
+            pIPConfiguration = LanDeviceInterop.IPConfiguration.create();
+        }
+
+        internal unsafe DNWIPConfiguration(LanDeviceInterop.IPConfiguration* ipConfiguration)
+        {
+            pIPConfiguration = ipConfiguration;
+        }
+
+        unsafe void dummyToTriggerCompilationEngine()
+        {
+        }
+
         public unsafe string getIPAddress()
         {
             // The native call returns a byte pointer; NativeHelpers converts it to a char array,
@@ -40,6 +58,57 @@ namespace DotNetWrapper
         {
             string s = new string(NativeHelpers.FromBytePtr(pIPConfiguration->getSecondaryDNS()));
             return s;
+        }
+
+        /// <summary>
+        /// The native object keeps its own copy of each string, so the temporary one is freed.
+        /// </summary>
+        public unsafe void setIPAddress(string ipAddress)
+        {
+            sbyte* s = NativeHelpers.ToCharPtr(ipAddress);
+            pIPConfiguration->setIPAddress((byte*)s);
+            NativeHelpers.Delete(s);
+        }
+
+        public unsafe void setNetmask(string netmask)
+        {
+            sbyte* s = NativeHelpers.ToCharPtr(netmask);
+            pIPConfiguration->setNetmask((byte*)s);
+            NativeHelpers.Delete(s);
+        }
+
+        public unsafe void setDefaultGateway(string defaultGateway)
+        {
+            sbyte* s = NativeHelpers.ToCharPtr(defaultGateway);
+            pIPConfiguration->setDefaultGateway((byte*)s);
+            NativeHelpers.Delete(s);
+        }
+
+        public unsafe void setPrimaryDNS(string primaryDNS)
+        {
+            sbyte* s = NativeHelpers.ToCharPtr(primaryDNS);
+            pIPConfiguration->setPrimaryDNS((byte*)s);
+            NativeHelpers.Delete(s);
+        }
+
+        public unsafe void setSecondaryDNS(string secondaryDNS)
+        {
+            sbyte* s = NativeHelpers.ToCharPtr(secondaryDNS);
+            pIPConfiguration->setSecondaryDNS((byte*)s);
+            NativeHelpers.Delete(s);
+        }
+
+        public unsafe string getDNSName()
+        {
+            string s = new string(NativeHelpers.FromBytePtr(pIPConfiguration->getDNSName()));
+            return s;
+        }
+
+        public unsafe void setDNSName(string dnsName)
+        {
+            sbyte* s = NativeHelpers.ToCharPtr(dnsName);
+            pIPConfiguration->setDNSName((byte*)s);
+            NativeHelpers.Delete(s);
         }
 
         /// <summary>

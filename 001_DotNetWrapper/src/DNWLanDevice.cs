@@ -17,6 +17,24 @@ namespace DotNetWrapper
         internal DNWIPConfiguration dnwIPConfiguration;
         internal DNWRuntimeIPConfiguration dnwRuntimeIPConfiguration;
         internal DNWTestStatusConfiguration dnwTestStatusConfiguration;
+
+        /// <summary>
+        /// A blank native device, bound to no gateway.
+        /// </summary>
+        public unsafe DNWLanDevice()
+        {
+            pLanDevice = LanDeviceInterop.LanDevice.create();
+        }
+
+        internal unsafe DNWLanDevice(LanDeviceInterop.LanDevice* device)
+        {
+            pLanDevice = device;
+        }
+
+        unsafe void dummyToTriggerCompilationEngine()
+        {
+        }
+
         public unsafe string getSerialNumber()
         {
             string s = new string(NativeHelpers.FromBytePtr(pLanDevice->getSerialNumber()));

@@ -10,6 +10,12 @@ namespace DotNetWrapper
     public class DNWLanDeviceUtils : IDisposable
     {
         unsafe LanDeviceInterop.LanDeviceUtils* pLDU;
+
+        public unsafe DNWLanDeviceUtils()
+        {
+            pLDU = LanDeviceInterop.LanDeviceUtils.create();
+        }
+
         /// <summary>
         /// The pointer is cleared after deletion, so a second Dispose finds null and skips the
         /// delete.
@@ -27,6 +33,27 @@ namespace DotNetWrapper
                 this.pLDU = null;
             }
         }
+        /// <summary>
+        /// One device for each gateway found, with its stored, runtime and test status
+        /// configurations set.
+        /// </summary>
+        public unsafe ArrayList searchDevices()
+        {
+            ArrayList devices = new ArrayList();
+            int count = 0;
+            LanDeviceInterop.LanDevice** found = this.pLDU->searchDevices(&count);
+            for (int i = 0; i < count; ++i)
+            {
+                DNWLanDevice dev = new DNWLanDevice(found[i]);
+                dev.setIPConfiguration(new DNWIPConfiguration(found[i]->getIPConfiguration()));
+                dev.setRuntimeIPConfiguration(new DNWRuntimeIPConfiguration(found[i]->getRuntimeIPConfiguration()));
+                dev.setTestStatusConfiguration(new DNWTestStatusConfiguration(found[i]->getTestStatusConfiguration()));
+                devices.Add(dev);
+            }
+            NativeHelpers.Delete(found);
+            return devices;
+        }
+
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool writeNetworkConfiguration(DNWLanDevice dev, DNWIPConfiguration newIPConfiguration)
         {

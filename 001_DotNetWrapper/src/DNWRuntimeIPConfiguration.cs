@@ -10,6 +10,16 @@ namespace DotNetWrapper
         /// them.
         /// </summary>
         unsafe LanDeviceInterop.RuntimeIPConfiguration* pIPConfiguration;
+
+        internal unsafe DNWRuntimeIPConfiguration(LanDeviceInterop.RuntimeIPConfiguration* ipConfiguration)
+        {
+            pIPConfiguration = ipConfiguration;
+        }
+
+        unsafe void dummyToTriggerCompilationEngine()
+        {
+        }
+
         public unsafe string getIPAddress()
         {
             // Each call builds a fresh string from the native buffer.

@@ -9,7 +9,15 @@ namespace DotNetWrapper
     public class DNWTestStatusConfiguration : IDisposable
     {
         unsafe LanDeviceInterop.TestStatusConfiguration* testStatusConfiguration;
-        public DNWTestStatusConfiguration() { }
+        public unsafe DNWTestStatusConfiguration()
+        {
+            testStatusConfiguration = LanDeviceInterop.TestStatusConfiguration.create();
+        }
+
+        internal unsafe DNWTestStatusConfiguration(LanDeviceInterop.TestStatusConfiguration* status)
+        {
+            testStatusConfiguration = status;
+        }
 
         /// <summary>
         /// Empty hook that Dispose calls; nothing is released.
@@ -24,6 +32,11 @@ namespace DotNetWrapper
         public unsafe byte getTestStatus()
         {
             return testStatusConfiguration->getTestStatus();
+        }
+
+        public unsafe void setTestStatus(byte testStatus)
+        {
+            testStatusConfiguration->setTestStatus(testStatus);
         }
 
         /// <summary>
