@@ -28,7 +28,7 @@ namespace LanDeviceInterop
             return line.Trim().Length > 0 && !line.StartsWith("#");
         }
 
-        internal static IEnumerable<string[]> Gateways()
+        internal static List<string[]> Gateways()
         {
             return ReadLines().Where(IsGateway).Select(line => line.Split(';')).ToList();
         }

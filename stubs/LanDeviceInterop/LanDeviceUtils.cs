@@ -1,6 +1,8 @@
 // Stand-in for the native device library (see README.md): search and configuration calls, which
 // act on the device file instead of the network.
 using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
 
 namespace LanDeviceInterop
 {
@@ -13,8 +15,8 @@ namespace LanDeviceInterop
         /// </summary>
         public LanDevice** searchDevices(int* count)
         {
-            var gateways = new System.Collections.Generic.List<string[]>(DeviceFile.Gateways());
-            LanDevice** devices = (LanDevice**)System.Runtime.InteropServices.NativeMemory.Alloc((nuint)Math.Max(gateways.Count, 1), (nuint)sizeof(LanDevice*));
+            List<string[]> gateways = DeviceFile.Gateways();
+            LanDevice** devices = (LanDevice**)NativeMemory.Alloc((nuint)Math.Max(gateways.Count, 1), (nuint)sizeof(LanDevice*));
             for (int i = 0; i < gateways.Count; ++i)
             {
                 string[] fields = gateways[i];
