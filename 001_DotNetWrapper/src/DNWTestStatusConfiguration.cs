@@ -26,8 +26,7 @@ namespace DotNetWrapper
         {
         }
         /// <summary>
-        /// Dereferences the native pointer, so it is only valid once that pointer has been
-        /// assigned.
+        /// Reads the status from the native object that each constructor assigns.
         /// </summary>
         public unsafe byte getTestStatus()
         {
