@@ -24,7 +24,7 @@ namespace DotNetWrapper
             pIPConfiguration = ipConfiguration;
         }
 
-        unsafe void dummyToTriggerCompilationEngine()
+        unsafe void destroy()
         {
         }
 
@@ -185,7 +185,7 @@ namespace DotNetWrapper
 
             if (disposing)
             {
-                dummyToTriggerCompilationEngine();
+                destroy();
             }
         }
 

@@ -31,7 +31,7 @@ namespace DotNetWrapper
             pLanDevice = device;
         }
 
-        unsafe void dummyToTriggerCompilationEngine()
+        unsafe void destroy()
         {
         }
 
@@ -106,7 +106,7 @@ namespace DotNetWrapper
 
             if (disposing)
             {
-                dummyToTriggerCompilationEngine();
+                destroy();
             }
         }
 

@@ -20,7 +20,7 @@ namespace DotNetWrapper
         /// The pointer is cleared after deletion, so a second Dispose finds null and skips the
         /// delete.
         /// </summary>
-        unsafe void dummyToTriggerCompilationEngine()
+        unsafe void destroy()
         {
             if (pLDU != null)
             {
@@ -122,7 +122,7 @@ namespace DotNetWrapper
 
             if (disposing)
             {
-                dummyToTriggerCompilationEngine();
+                destroy();
             }
         }
 

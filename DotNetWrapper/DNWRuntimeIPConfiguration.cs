@@ -16,7 +16,7 @@ namespace DotNetWrapper
             pIPConfiguration = ipConfiguration;
         }
 
-        unsafe void dummyToTriggerCompilationEngine()
+        unsafe void destroy()
         {
         }
 
@@ -59,7 +59,7 @@ namespace DotNetWrapper
 
             if (disposing)
             {
-                dummyToTriggerCompilationEngine();
+                destroy();
             }
         }
 

@@ -23,7 +23,7 @@ namespace DotNetWrapper
         /// <summary>
         /// Empty hook that Dispose calls, kept so every wrapper has the same disposal shape.
         /// </summary>
-        unsafe void dummyToTriggerCompilationEngine()
+        unsafe void destroy()
         {
         }
 
@@ -42,7 +42,7 @@ namespace DotNetWrapper
 
             if (disposing)
             {
-                dummyToTriggerCompilationEngine();
+                destroy();
             }
         }
 

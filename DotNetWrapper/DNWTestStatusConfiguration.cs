@@ -22,7 +22,7 @@ namespace DotNetWrapper
         /// <summary>
         /// Empty hook that Dispose calls; nothing is released.
         /// </summary>
-        unsafe void dummyToTriggerCompilationEngine()
+        unsafe void destroy()
         {
         }
         /// <summary>
@@ -51,7 +51,7 @@ namespace DotNetWrapper
 
             if (disposing)
             {
-                dummyToTriggerCompilationEngine();
+                destroy();
             }
         }
 
