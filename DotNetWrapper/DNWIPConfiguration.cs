@@ -32,32 +32,27 @@ namespace DotNetWrapper
         {
             // The native call returns a byte pointer; NativeHelpers converts it to a char array,
             // and a new managed string is built from that array.
-            string s = new string(NativeHelpers.FromBytePtr(pIPConfiguration->getIPAddress()));
-            return s;
+            return new string(NativeHelpers.FromBytePtr(pIPConfiguration->getIPAddress()));
         }
 
         public unsafe string getNetmask()
         {
-            string s = new string(NativeHelpers.FromBytePtr(pIPConfiguration->getNetmask()));
-            return s;
+            return new string(NativeHelpers.FromBytePtr(pIPConfiguration->getNetmask()));
         }
 
         public unsafe string getDefaultGateway()
         {
-            string s = new string(NativeHelpers.FromBytePtr(pIPConfiguration->getDefaultGateway()));
-            return s;
+            return new string(NativeHelpers.FromBytePtr(pIPConfiguration->getDefaultGateway()));
         }
 
         public unsafe string getPrimaryDNS()
         {
-            string s = new string(NativeHelpers.FromBytePtr(pIPConfiguration->getPrimaryDNS()));
-            return s;
+            return new string(NativeHelpers.FromBytePtr(pIPConfiguration->getPrimaryDNS()));
         }
 
         public unsafe string getSecondaryDNS()
         {
-            string s = new string(NativeHelpers.FromBytePtr(pIPConfiguration->getSecondaryDNS()));
-            return s;
+            return new string(NativeHelpers.FromBytePtr(pIPConfiguration->getSecondaryDNS()));
         }
 
         /// <summary>
@@ -100,8 +95,7 @@ namespace DotNetWrapper
 
         public unsafe string getDNSName()
         {
-            string s = new string(NativeHelpers.FromBytePtr(pIPConfiguration->getDNSName()));
-            return s;
+            return new string(NativeHelpers.FromBytePtr(pIPConfiguration->getDNSName()));
         }
 
         public unsafe void setDNSName(string dnsName)

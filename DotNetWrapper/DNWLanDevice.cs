@@ -37,20 +37,17 @@ namespace DotNetWrapper
 
         public unsafe string getSerialNumber()
         {
-            string s = new string(NativeHelpers.FromBytePtr(pLanDevice->getSerialNumber()));
-            return s;
+            return new string(NativeHelpers.FromBytePtr(pLanDevice->getSerialNumber()));
         }
 
         public unsafe string getType()
         {
-            string s = new string(NativeHelpers.FromBytePtr(pLanDevice->getType()));
-            return s;
+            return new string(NativeHelpers.FromBytePtr(pLanDevice->getType()));
         }
 
         public unsafe string getFirmwareVersion()
         {
-            string s = new string(NativeHelpers.FromBytePtr(pLanDevice->getFirmwareVersion()));
-            return s;
+            return new string(NativeHelpers.FromBytePtr(pLanDevice->getFirmwareVersion()));
         }
 
         public DNWIPConfiguration getIPConfiguration()

@@ -24,12 +24,8 @@ namespace DotNetWrapper
         {
             if (pLDU != null)
             {
-                LanDeviceInterop.LanDeviceUtils* utils = pLDU;
-                if (utils != null)
-                {
-                    // The flag 1U is passed through to DeleteObject unchanged.
-                    NativeHelpers.DeleteObject(utils, 1U);
-                }
+                // The flag 1U is passed through to DeleteObject unchanged.
+                NativeHelpers.DeleteObject(pLDU, 1U);
                 this.pLDU = null;
             }
         }
@@ -67,8 +63,7 @@ namespace DotNetWrapper
         {
             // A fresh test-status object carries the value to the native call and is not disposed
             // afterwards.
-            DNWTestStatusConfiguration tsc = null;
-            tsc = new DNWTestStatusConfiguration();
+            DNWTestStatusConfiguration tsc = new DNWTestStatusConfiguration();
             tsc.setTestStatus(testStatus);
             return this.pLDU->setTestStatus(dev.pLanDevice, tsc.getTestStatusConfigurationPointer());
         }
@@ -113,7 +108,7 @@ namespace DotNetWrapper
             bool ret = this.pLDU->keyExchange(dev.pLanDevice, key, (byte)newAesKey.Count);
             // The buffer is freed only after the native call returns; if that call throws, it is
             // not freed.
-            NativeHelpers.Delete((void*)key);
+            NativeHelpers.Delete(key);
             return ret;
         }
 

@@ -23,32 +23,27 @@ namespace DotNetWrapper
         public unsafe string getIPAddress()
         {
             // Each call builds a fresh string from the native buffer.
-            string s = new string(NativeHelpers.FromBytePtr(pIPConfiguration->getIPAddress()));
-            return s;
+            return new string(NativeHelpers.FromBytePtr(pIPConfiguration->getIPAddress()));
         }
 
         public unsafe string getNetmask()
         {
-            string s = new string(NativeHelpers.FromBytePtr(pIPConfiguration->getNetmask()));
-            return s;
+            return new string(NativeHelpers.FromBytePtr(pIPConfiguration->getNetmask()));
         }
 
         public unsafe string getDefaultGateway()
         {
-            string s = new string(NativeHelpers.FromBytePtr(pIPConfiguration->getDefaultGateway()));
-            return s;
+            return new string(NativeHelpers.FromBytePtr(pIPConfiguration->getDefaultGateway()));
         }
 
         public unsafe string getPrimaryDNS()
         {
-            string s = new string(NativeHelpers.FromBytePtr(pIPConfiguration->getPrimaryDNS()));
-            return s;
+            return new string(NativeHelpers.FromBytePtr(pIPConfiguration->getPrimaryDNS()));
         }
 
         public unsafe string getSecondaryDNS()
         {
-            string s = new string(NativeHelpers.FromBytePtr(pIPConfiguration->getSecondaryDNS()));
-            return s;
+            return new string(NativeHelpers.FromBytePtr(pIPConfiguration->getSecondaryDNS()));
         }
 
         /// <summary>
